@@ -741,10 +741,33 @@ namespace FenvaDex
 
         }
 
+        static void Gestion(MySqlConnection connection)
+        {
+            System.Console.WriteLine(" 1 = Creation piece, 2 = Supression piece, 3 = Modification piece, 4 = Creation client, 5 = Supression client, 6 = Modification client, 7 = Creation fournisseur, 8 = Supression fournisseur, 9 = Modification fournisseur, 10 = Creation commande, 11 = Supression commande, 12 = Modification commande");
+            int choix = Convert.ToInt32(Console.ReadLine());
+            if (choix == 1) { CreationPiece(connection); }
+            if (choix == 2) { SupressionPiece(connection); }
+            if (choix == 3) { ModificationPiece(connection); }
+            if (choix == 4) { CreationClient(connection); }
+            if (choix == 5) { SupressionClient(connection); }
+            if (choix == 6) { ModificationClient(connection); }
+            if (choix == 7) { CreationFournisseur(connection); }
+            if (choix == 8) { SupressionFournisseur(connection); }
+            if (choix == 9) { ModificationFournisseur(connection); }
+            if (choix == 10) { CreationCommande(connection); }
+            if (choix == 11) { SupressionCommande(connection); }
+            if (choix == 12) { ModificationCommande(connection); }
+        }
+
         static void Main(string[] args)
         {
-            string connexion = "SERVER=localhost;" + "PORT=3306;" + "DATABASE=FenvaDex;" + "UID=root;" + "PASSWORD=<password>;" + "SSLMODE=none;";
+            string connexion = Environment.GetEnvironmentVariable("FENVADEX_CONNEXION") ?? "SERVER=localhost;" + "PORT=3306;" + "DATABASE=fenvadex;" + "UID=root;" + "PASSWORD=<password>;" + "SSLMODE=none;";
             MySqlConnection connection = new MySqlConnection(connexion);
+
+            System.Console.WriteLine("Gestion");
+            System.Console.WriteLine("=================");
+            Gestion(connection);
+            System.Console.WriteLine("=================");
 
             System.Console.WriteLine("AffichageStockGlonal");
             System.Console.WriteLine("=================");
