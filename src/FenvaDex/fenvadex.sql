@@ -7,7 +7,7 @@ USE fenvadex;
 CREATE TABLE fournisseurs (
     id_fournisseurs INT PRIMARY KEY,
     nom_fournisseurs VARCHAR(100) NOT NULL,
-    siret INT,
+    siret VARCHAR(14),
     nom_entreprise VARCHAR(100),
     contact VARCHAR(100),
     adresse VARCHAR(200),
@@ -42,7 +42,7 @@ CREATE TABLE clients (
     ville VARCHAR(100),
     cp VARCHAR(10),
     province VARCHAR(100),
-    telephone INT,
+    telephone VARCHAR(20),
     mail VARCHAR(100)
 );
 
@@ -66,8 +66,8 @@ CREATE TABLE fidelio (
 );
 
 INSERT INTO fournisseurs VALUES
-    (1, 'Dupont', 11111111, 'Dupont SA', 'Paul Dupont', '3 rue du Port, Marseille', 1, 'Freins'),
-    (2, 'Velomax', 22222222, 'Velomax SARL', 'Lea Morel', '8 avenue Foch, Lille', 3, 'Roues');
+    (1, 'Dupont', '11111111100011', 'Dupont SA', 'Paul Dupont', '3 rue du Port, Marseille', 1, 'Freins'),
+    (2, 'Velomax', '22222222200022', 'Velomax SARL', 'Lea Morel', '8 avenue Foch, Lille', 3, 'Roues');
 
 INSERT INTO piece VALUES
     (1, 1, 101, NULL, NULL, 5, 'Frein', 0, 20),
@@ -79,9 +79,9 @@ INSERT INTO velo VALUES
     (2, 'Btwin', 'L', 1);
 
 INSERT INTO clients VALUES
-    (1, 'Dupont', 'Jean', '1 rue de Rivoli', 'Paris', '75001', 'Ile-de-France', 612345678, 'jean.dupont@exemple.fr'),
-    (2, 'Martin', 'Anne', '5 rue Monge', 'Paris', '75005', 'Ile-de-France', 698765432, 'anne.martin@exemple.fr'),
-    (3, 'Bernard', 'Luc', '2 quai Perrache', 'Lyon', '69002', 'Rhone', 611223344, 'luc.bernard@exemple.fr');
+    (1, 'Dupont', 'Jean', '1 rue de Rivoli', 'Paris', '75001', 'Ile-de-France', '0612345678', 'jean.dupont@exemple.fr'),
+    (2, 'Martin', 'Anne', '5 rue Monge', 'Paris', '75005', 'Ile-de-France', '0698765432', 'anne.martin@exemple.fr'),
+    (3, 'Bernard', 'Luc', '2 quai Perrache', 'Lyon', '69002', 'Rhone', '0611223344', 'luc.bernard@exemple.fr');
 
 INSERT INTO commande VALUES
     (1, '2026-01-10', NULL, 2, 1, 100, 2),

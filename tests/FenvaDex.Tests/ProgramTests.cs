@@ -49,7 +49,7 @@ namespace FenvaDex.Tests
 
         [Theory]
         [InlineData("AffichageStockGlonal", "Article-------quantité|Frein 0|Roue 2|Chaine 10|Rockrider 5|Btwin 1")]
-        [InlineData("AffichagePiece", "Id piece-------Description------- Quantité------ Fournisseurs|1 Frein 0 Dupont|2 Roue 2 Velomax")]
+        [InlineData("AffichagePiece", "Id piece-------Description------- Quantité------ Fournisseurs|1 Frein 0 Dupont|3 Chaine 10 Velomax|2 Roue 2 Velomax")]
         [InlineData("AffichageVelo", "Id velo-------Nom Velo---------------- Taille----------------- Quantite|2 Btwin L 1|1 Rockrider M 5")]
         [InlineData("VerificationDisponibiité", "Les pieces en manque sont:|Id Piece-------Desciption|1 Frein")]
         [InlineData("StockSuperieurA2", "Article---------qty|Btwin 1|Frein 0|Roue 2")]
@@ -93,6 +93,39 @@ namespace FenvaDex.Tests
             Assert.Equal(attendu, Lancer(methode));
         }
 
+        [Fact]
+        public void SansCommandeLesMoyennesEtLeMaxNAffichentQueLEntete()
+        {
+            Lire("create table fenvadex.commande_copie select * from fenvadex.commande; delete from fenvadex.commande");
+            try
+            {
+                Assert.Equal("Moyenne", Lancer("MoyenneMontantCommande"));
+                Assert.Equal("Moyenne", Lancer("MoyennePieceCommande"));
+                Assert.Equal("Max", Lancer("PlusGrosseCommande"));
+            }
+            finally
+            {
+                Lire("insert into fenvadex.commande select * from fenvadex.commande_copie; drop table fenvadex.commande_copie");
+            }
+        }
+
+        [Fact]
+        public void UnClientADeuxCommandesDePieces()
+        {
+            Lire("insert into fenvadex.commande values (4, NULL, NULL, 3, 1, 30, 1)");
+            try
+            {
+                string cumul = Lancer("CumulCommande");
+                Assert.Contains("|1 2 130 Dupont", cumul);
+                Assert.Contains("|4 3 130 Dupont", cumul);
+                Assert.Equal("Nom---------------Id Piece|Dupont 1|Velomax 2|Velomax 3", Lancer("FounisseurQuePiece"));
+            }
+            finally
+            {
+                Lire("delete from fenvadex.commande where id_commande = 4");
+            }
+        }
+
         const string Question = "1 = Nobre de client, 2= Cumul commande, 3= Liste quantité superieru a 2, 4= nombre de piece";
 
         [Theory]
@@ -116,11 +149,11 @@ namespace FenvaDex.Tests
             "1|99|2|299|3|Selle|4|30", "2|299|3|Selle|4|30|1;",
             "3|99|1|199|6|Selle gel|5|35", "1|199|6|Selle gel|5|35|1;", "2|99")]
         [InlineData("select nom_client, prenom_client, rue, ville, cp, province, telephone, mail from fenvadex.clients where id_client = 99",
-            "4|99|Petit|Marc|4 rue Haute|Nantes|44000|Loire|612121212|marc@exemple.fr", "Petit|Marc|4 rue Haute|Nantes|44000|Loire|612121212|marc@exemple.fr;",
-            "6|99|Petit|Marc|9 rue Basse|Rennes|35000|Bretagne|623232323|m.petit@exemple.fr", "Petit|Marc|9 rue Basse|Rennes|35000|Bretagne|623232323|m.petit@exemple.fr;", "5|99")]
+            "4|99|Petit|Marc|4 rue Haute|Nantes|44000|Loire|0612121212|marc@exemple.fr", "Petit|Marc|4 rue Haute|Nantes|44000|Loire|0612121212|marc@exemple.fr;",
+            "6|99|Petit|Marc|9 rue Basse|Rennes|35000|Bretagne|00441234567890|m.petit@exemple.fr", "Petit|Marc|9 rue Basse|Rennes|35000|Bretagne|00441234567890|m.petit@exemple.fr;", "5|99")]
         [InlineData("select nom_fournisseurs, siret, nom_entreprise, contact, adresse, note, libelle from fenvadex.fournisseurs where id_fournisseurs = 99",
-            "7|99|Cyclo|33333333|Cyclo SAS|Ines Roux|1 place Nette|2|Selles", "Cyclo|33333333|Cyclo SAS|Ines Roux|1 place Nette|2|Selles;",
-            "9|99|Cyclo|44444444|Cyclo SA|Tom Roux|2 place Nette|1|Guidons", "Cyclo|44444444|Cyclo SA|Tom Roux|2 place Nette|1|Guidons;", "8|99")]
+            "7|99|Cyclo|73282932000074|Cyclo SAS|Ines Roux|1 place Nette|2|Selles", "Cyclo|73282932000074|Cyclo SAS|Ines Roux|1 place Nette|2|Selles;",
+            "9|99|Cyclo|44306184100047|Cyclo SA|Tom Roux|2 place Nette|1|Guidons", "Cyclo|44306184100047|Cyclo SA|Tom Roux|2 place Nette|1|Guidons;", "8|99")]
         [InlineData("select id_velo, id_piece, id_client, montant, qty, isnull(date_commande) from fenvadex.commande where id_commande = 99",
             "10|99|2|3|3|90|3", "2|3|3|90|3|1;",
             "12|99|1|2|1|120|4", "1|2|1|120|4|1;", "11|99")]

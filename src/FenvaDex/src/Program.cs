@@ -102,7 +102,7 @@ namespace FenvaDex
             System.Console.WriteLine("province");
             String province = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("telephone");
-            int telephone = Convert.ToInt32(Console.ReadLine());
+            String telephone = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("mail");
             String mail = Convert.ToString(Console.ReadLine());
 
@@ -150,7 +150,7 @@ namespace FenvaDex
             System.Console.WriteLine("province");
             String province = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("telephone");
-            int telephone = Convert.ToInt32(Console.ReadLine());
+            String telephone = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("mail");
             String mail = Convert.ToString(Console.ReadLine());
 
@@ -178,7 +178,7 @@ namespace FenvaDex
             System.Console.WriteLine("nom_fournisseurs");
             String nom_fournisseurs = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("siret");
-            int siret = Convert.ToInt32(Console.ReadLine());
+            String siret = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("nom_entreprise");
             String nom_entreprise = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("contact");
@@ -222,7 +222,7 @@ namespace FenvaDex
             System.Console.WriteLine("nom_fournisseurs");
             String nom_fournisseurs = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("siret");
-            int siret = Convert.ToInt32(Console.ReadLine());
+            String siret = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("nom_entreprise");
             String nom_entreprise = Convert.ToString(Console.ReadLine());
             System.Console.WriteLine("contact");
@@ -352,7 +352,7 @@ namespace FenvaDex
             MySqlCommand cmd = connection.CreateCommand();
             cmd.CommandText = " select a.id_piece, a.descrip_piece,a.quantite_piece,b.nom_fournisseurs "+
             "from piece a ,fournisseurs b where a.id_fournisseur = b.id_fournisseurs "+
-            "group by b.nom_fournisseurs order by a.descrip_piece; ";
+            "order by b.nom_fournisseurs, a.descrip_piece; ";
             MySqlDataReader rdr = cmd.ExecuteReader();
             int Id_piece = 0;
             String article = "";
@@ -515,7 +515,7 @@ namespace FenvaDex
             MySqlDataReader rdr = cmd.ExecuteReader();
             
             System.Console.WriteLine("Moyenne");
-            while (rdr.Read())
+            while (rdr.Read() && !rdr.IsDBNull(0))
             {
                 decimal avg = (decimal)rdr.GetValue(0);
                 System.Console.WriteLine(Convert.ToString(avg));
@@ -530,7 +530,7 @@ namespace FenvaDex
             cmd.CommandText = " select avg(qty) from commande where not isnull(id_piece); ";
             MySqlDataReader rdr = cmd.ExecuteReader();
             System.Console.WriteLine("Moyenne");
-            while (rdr.Read())
+            while (rdr.Read() && !rdr.IsDBNull(0))
             {
                 decimal avg = (decimal)rdr.GetValue(0);
                 System.Console.WriteLine(Convert.ToString(avg));
@@ -633,7 +633,7 @@ namespace FenvaDex
             "from clients a, commande b where a.id_client = b.id_client group by a.id_client) v; ";
             MySqlDataReader rdr = cmd.ExecuteReader();
             System.Console.WriteLine("Max ");
-            while (rdr.Read())
+            while (rdr.Read() && !rdr.IsDBNull(0))
             {
                 decimal nom = (decimal)rdr.GetValue(0);
                 System.Console.WriteLine(Convert.ToString(nom));
@@ -646,7 +646,7 @@ namespace FenvaDex
             connection.Open();
             MySqlCommand cmd = connection.CreateCommand();
             cmd.CommandText = "select a.nom_fournisseurs, b.id_piece from fournisseurs a, commande b, piece c " +
-            "where a.id_fournisseurs = c.id_fournisseur and b.id_piece = c.id_piece and isnull(b.id_velo) group by a.nom_fournisseurs; ";
+            "where a.id_fournisseurs = c.id_fournisseur and b.id_piece = c.id_piece and isnull(b.id_velo) group by a.nom_fournisseurs, b.id_piece; ";
             MySqlDataReader rdr = cmd.ExecuteReader();
             System.Console.WriteLine("Nom---------------Id Piece ");
             while (rdr.Read())
@@ -676,12 +676,11 @@ namespace FenvaDex
         {
             connection.Open();
             MySqlCommand cmd = connection.CreateCommand();
-            cmd.CommandText = "select b.id_commande,c.id_piece as article ,sum(b.montant),a.nom_client "+
+            cmd.CommandText = "select b.id_commande,c.id_piece as article ,sum(b.montant) over (partition by a.nom_client),a.nom_client "+
             "from piece c, commande b, clients a where b.id_piece = c.id_piece and b.id_client = a.id_client "+
-            "group by a.nom_client "+
             "union "+
-            "select b.id_commande,c.id_velo,sum(b.montant),a.nom_client from  velo c, commande b, clients a where "+
-            "b.id_velo = c.id_velo and b.id_client = a.id_client group by a.nom_client; ";
+            "select b.id_commande,c.id_velo,sum(b.montant) over (partition by a.nom_client),a.nom_client from  velo c, commande b, clients a where "+
+            "b.id_velo = c.id_velo and b.id_client = a.id_client; ";
             MySqlDataReader rdr = cmd.ExecuteReader();
             System.Console.WriteLine("idCommande----------Article-----------Somme----------Nom Client");
             while (rdr.Read())
