@@ -635,8 +635,8 @@ namespace FenvaDex
             System.Console.WriteLine("Max ");
             while (rdr.Read() && !rdr.IsDBNull(0))
             {
-                decimal nom = (decimal)rdr.GetValue(0);
-                System.Console.WriteLine(Convert.ToString(nom));
+                decimal montantMax = (decimal)rdr.GetValue(0);
+                System.Console.WriteLine(Convert.ToString(montantMax));
             }
             connection.Close();
         }
