@@ -401,14 +401,14 @@ namespace FenvaDex
             cmd.CommandText = " select  id_piece,descrip_piece from piece where quantite_piece = 0; ";
             MySqlDataReader rdr = cmd.ExecuteReader();
             int Id_piece = 0;
-            String descripotion = "";
+            String description = "";
             System.Console.WriteLine("Les pieces en manque sont:");
             System.Console.WriteLine("Id Piece-------Desciption");
             while (rdr.Read())
             {
                 Id_piece = (int)rdr.GetValue(0);
-                descripotion = (String)rdr.GetValue(1);
-                System.Console.WriteLine(Convert.ToString(Id_piece) + "               " + descripotion);
+                description = (String)rdr.GetValue(1);
+                System.Console.WriteLine(Convert.ToString(Id_piece) + "               " + description);
             }
             connection.Close();
         }
