@@ -388,7 +388,7 @@ namespace FenvaDex
                 nom_velo = (String)rdr.GetValue(1);
                 taille = (String)rdr.GetValue(2);
                 qty = (int)rdr.GetValue(3);
-                System.Console.WriteLine(Convert.ToString(Id_velo) + "               " + nom_velo + "               " + taille + "                    " + Convert.ToString(qty)); ;
+                System.Console.WriteLine(Convert.ToString(Id_velo) + "               " + nom_velo + "               " + taille + "                    " + Convert.ToString(qty));
             }
             connection.Close();
         }
